@@ -279,6 +279,42 @@ namespace CADVIEWLib {
         [System.Runtime.InteropServices.DispIdAttribute(109)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern CADVIEWLib.ErrorCodeEnum InsertToRevitMEP([System.Runtime.InteropServices.InAttribute()] bool Native = false);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Select(CADVIEWLib._IViewerEvents_SelectEventHandler handler);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Select(CADVIEWLib._IViewerEvents_SelectEventHandler handler);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_BGChanged(CADVIEWLib._IViewerEvents_BGChangedEventHandler handler);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_BGChanged(CADVIEWLib._IViewerEvents_BGChangedEventHandler handler);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_DblClick(CADVIEWLib._IViewerEvents_DblClickEventHandler handler);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DblClick(CADVIEWLib._IViewerEvents_DblClickEventHandler handler);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_RBClick(CADVIEWLib._IViewerEvents_RBClickEventHandler handler);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_RBClick(CADVIEWLib._IViewerEvents_RBClickEventHandler handler);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_BeforeCommandClick(CADVIEWLib._IViewerEvents_BeforeCommandClickEventHandler handler);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_BeforeCommandClick(CADVIEWLib._IViewerEvents_BeforeCommandClickEventHandler handler);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_AfterCommandClick(CADVIEWLib._IViewerEvents_AfterCommandClickEventHandler handler);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_AfterCommandClick(CADVIEWLib._IViewerEvents_AfterCommandClickEventHandler handler);
     }
     
     /// <summary>

@@ -19,12 +19,12 @@ namespace MATHLib
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1)]
-        void CallBack([MarshalAs(UnmanagedType.BStr), In] ref string pFunctionName, [In] ref int pFunctionID, [MarshalAs(UnmanagedType.Struct), In] ref object pvArguments, [MarshalAs(UnmanagedType.Struct)] out object pvResult);
+        void CallBack([MarshalAs(UnmanagedType.BStr), In] ref string pFunctionName, [In] ref int pFunctionID, [MarshalAs(UnmanagedType.Struct), In] ref object pvArguments, [MarshalAs(UnmanagedType.Struct)] ref object pvResult);
         /// <summary>
         /// Every value is an out parameter, so each handler must assign all five.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
-        void Step([MarshalAs(UnmanagedType.Struct)] out object pvResult, out ErrorCodeEnum pStatus, out int pFunctionIndex, out int pTokenIndex, out int pNextTokenIndex);
+        void Step([MarshalAs(UnmanagedType.Struct)] ref object pvResult, ref ErrorCodeEnum pStatus, ref int pFunctionIndex, ref int pTokenIndex, ref int pNextTokenIndex);
     }
 }
