@@ -26,7 +26,7 @@ namespace VALMEMEX.VCVOApp
         private int m_iPSEResult = 0;
         private string m_sPSEResult = string.Empty;
 
-        internal PSELib.Engine PSE;
+        internal PSELib.Engine PSE = new PSELib.Engine();
 
         public int Line = 0;
 
@@ -53,6 +53,11 @@ namespace VALMEMEX.VCVOApp
         /// Not created here; it must be assigned before ReadData, or the first "970" line throws.
         /// </summary>
         public List<CVD970> IDXs970;
+
+        public CCadBlock()
+        {
+            PSE.add_ValueEx(PSE_ValueEx);
+        }
 
 
         /// <summary>
