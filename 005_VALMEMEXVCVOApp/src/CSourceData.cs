@@ -277,7 +277,7 @@ namespace VALMEMEX.VCVOApp
 
                                             if (lineCounter == 0)
                                             {
-                                                data970 = arRes[0] == "010" ? line : "010;2;200302;Test MFR;20200202;;;4026755000009;;;2887;20170101;DEU;DE;201110;";
+                                                data970 = arRes[0] == "010" ? string.Empty : "010;2;200302;Test MFR;20200202;;;4026755000009;;;2887;20170101;DEU;DE;201110;\n\r";
                                             }
 
                                             // When several "970" lines are present, the last one
@@ -356,10 +356,9 @@ namespace VALMEMEX.VCVOApp
                                                     continue;
 
                                                 case "970":
-                                                    // data is never empty here, because the "\n\r"
-                                                    // separator was added above. The first "970"
-                                                    // therefore stores an empty object holding only that
-                                                    // separator.
+                                                    // The previous product, if any, is stored. The new
+                                                    // one starts with the last "010" line; the "970"
+                                                    // line itself is appended below.
                                                     if (!string.IsNullOrEmpty(data))
                                                     {
                                                         oCO.DataCAD = data;
@@ -367,7 +366,7 @@ namespace VALMEMEX.VCVOApp
                                                         CO.Add(oCO);
                                                     }
 
-                                                    data = string.Format("{0}{1}{2}{3}", prevLine, '\n', '\r', line);
+                                                    data = string.Format("{0}{1}{2}", prevLine, '\n', '\r');
                                                     oCO = new CCadObject();
                                                     oCO.MainRecord = line;
                                                     oCO.TitleCAD = string.Format("{0}. {1}", arRes[1], arRes[2]);
