@@ -21,7 +21,7 @@ namespace MATHLib
         [DispId(1)]
         void CallBack([MarshalAs(UnmanagedType.BStr), In] ref string pFunctionName, [In] ref int pFunctionID, [MarshalAs(UnmanagedType.Struct), In] ref object pvArguments, [MarshalAs(UnmanagedType.Struct)] ref object pvResult);
         /// <summary>
-        /// Every value is an out parameter, so each handler must assign all five.
+        /// The handler takes every value as an out parameter, so each handler must assign all five.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]

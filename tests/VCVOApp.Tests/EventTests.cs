@@ -54,6 +54,9 @@ namespace VCVOApp.Tests
             viewer.Fire<_IViewerEvents>(sink => sink.Select(ref button, ref scene, ref obj));
             Assert.Equal(21, calls);
             Assert.Equal(2, viewer.SinkCount(typeof(_IViewerEvents)));
+
+            ((IDisposable)events).Dispose();
+            Assert.Equal(0, viewer.SinkCount(typeof(_IViewerEvents)));
         }
 
         [Fact]
