@@ -99,12 +99,13 @@ namespace VALMEMEX.VCVOApp
             MatRefNr = cItems[23];
             // Die Limit-Liste ist quasi Übergabeparameter, der in Collection in eine List<int< umgewandelt wird.
             // Diese kann über die Funktionen des .Net-Frameworks abgearbeitet/gelesen werden.
+            // A line read again replaces the limiters of the one before.
+            LimitList = string.Empty;
+            Limiters = new List<int>();
             for (int i = 24; i < cItems.Length; i++)
             {
                 // The first empty item ends the list, so limiters after a gap are dropped.
                 if (string.IsNullOrEmpty(cItems[i].Trim())) break;
-                // LimitList and Limiters are appended to, not cleared, so reading a second line
-                // into the same object adds to the previous limiters.
                 LimitList = LimitList + (string.IsNullOrEmpty(LimitList) ? string.Empty : ";") + cItems[i];
                 // A non-numeric limiter throws here after LimitList has already been extended by
                 // it.
@@ -255,7 +256,8 @@ namespace VALMEMEX.VCVOApp
         }
         /// <summary>
         /// Position 25 with bAsList replaces the whole list; without it, position 25 replaces the
-        /// first limiter and each higher position replaces or appends one limiter.
+        /// first limiter, or adds it when there is none, and each higher position replaces or
+        /// appends one limiter.
         /// </summary>
         public void SetMember(int iPos, object vValue, bool bAsList = true)                                         // kann hier, da alles per GetAttribute gesteuert wird, immer auf TRUE gestellt werden
         {
@@ -340,13 +342,12 @@ namespace VALMEMEX.VCVOApp
                     //          --> von hier in der Liste mit den Einzelelementen aktualisieren
                     if (bAsList) 
                     {
-                        // An empty value clears LimitList but keeps the old Limiters, so the two
-                        // can differ afterwards.
+                        // An empty value clears both LimitList and Limiters.
                         LimitList = vValue.ToString();
+                        Limiters = new List<int>();
                         if (!string.IsNullOrEmpty(LimitList))
                         {
                             string[] chunks = LimitList.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
-                            Limiters = new List<int>();
                             for (int i = 0; i < chunks.Length; i++ ) 
                             {
                                 // Convert.ToInt32 throws on a non-numeric item after Limiters has
@@ -357,20 +358,19 @@ namespace VALMEMEX.VCVOApp
                     }
                     else  // Limiter als Einzelliste
                     {
-                        // With no limiters yet, a single value at position 25 is dropped rather
-                        // than added.
+                        // With no limiters yet, a single value at position 25 becomes the first.
                         if (Limiters.Count > 0)
                         {
                             Limiters.RemoveAt(0);
-                            Limiters.Insert(0, Convert.ToInt32(vValue));
-                            LimitList = string.Empty;
-                            for (int i = 0; i < Limiters.Count; i++)
-                            {
-                                // The rebuilt list ends in a semicolon, unlike the joined list
-                                // ReadASCII builds; the split calls above drop that empty last
-                                // entry.
-                                LimitList = LimitList + Limiters[i] + ";";
-                            }
+                        }
+                        Limiters.Insert(0, Convert.ToInt32(vValue));
+                        LimitList = string.Empty;
+                        for (int i = 0; i < Limiters.Count; i++)
+                        {
+                            // The rebuilt list ends in a semicolon, unlike the joined list
+                            // ReadASCII builds; the split calls above drop that empty last
+                            // entry.
+                            LimitList = LimitList + Limiters[i] + ";";
                         }
                     }
                     break;
@@ -414,9 +414,10 @@ namespace VALMEMEX.VCVOApp
         }
         public CVD9700X Clone(bool bDeep = true)
         {
-            // Activator creates the runtime type, so a derived record gets its constructor's type
-            // text and child type before the values below are copied.
+            // Activator creates the runtime type, so a derived record gets its constructor's child
+            // type; the type text is copied, as it may have been read from the line.
             CVD9700X clone = (CVD9700X)Activator.CreateInstance(GetType());
+            clone.C_IDX = C_IDX;
             // The manufacturing ID and parents are set before any child is added, so these setters
             // reach no children yet; each child clone brings its own values instead.
             clone.MfrID = m_lMfrID;                                       // ID Massenparameter. Zugehörigkeit zu Input,Ouput oder Default
