@@ -77,8 +77,8 @@ namespace VALMEMEX.VCVOApp
                                     // lines starting with it open a further object.
                                     string sHdrRWCw = new string(new char[] { '\u0005', '\u0002', '\u0007', '\u0005', '\u0006', '\u0002', '\u0006', '\t', '\u0004', '\u0003', '\u0006', '\u000F', '\u0006', '\u000E' });
 
-                                    System.IO.FileStream fs = new System.IO.FileStream(sFilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                                    System.IO.StreamReader reader = new System.IO.StreamReader(fs);
+                                    using System.IO.FileStream fs = new System.IO.FileStream(sFilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                                    using System.IO.StreamReader reader = new System.IO.StreamReader(fs);
                                     int lineCounter = 0;
 
                                     // read lines of the file
@@ -260,8 +260,8 @@ namespace VALMEMEX.VCVOApp
                                     oCO = new CCadObject();
                                     CO.Add(oCO);
 
-                                    System.IO.FileStream fs = new System.IO.FileStream(sFilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                                    System.IO.StreamReader reader = new System.IO.StreamReader(fs);
+                                    using System.IO.FileStream fs = new System.IO.FileStream(sFilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                                    using System.IO.StreamReader reader = new System.IO.StreamReader(fs);
                                     int lineCounter = 0;
 
                                     while ((line = reader.ReadLine()) != null)
@@ -326,8 +326,8 @@ namespace VALMEMEX.VCVOApp
                                     data = string.Empty;
                                     oCO = new CCadObject();
 
-                                    System.IO.FileStream fs = new System.IO.FileStream(sFilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                                    System.IO.StreamReader reader = new System.IO.StreamReader(fs);
+                                    using System.IO.FileStream fs = new System.IO.FileStream(sFilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                                    using System.IO.StreamReader reader = new System.IO.StreamReader(fs);
                                     string prevLine = string.Empty;
 
                                     while ((line = reader.ReadLine()) != null)
