@@ -209,7 +209,7 @@ namespace VALMEMEX.VCVOApp
             // text is parsed.
             if (Program.g_oSourceData.FileType == "VCVOX")
             {
-                if (dataSource.DataCAD.Substring(0, 5) == "RWCw/")
+                if (dataSource.DataCAD.StartsWith("RWCw/"))
                 {
                     PSE.Code = dataSource.DataCAD;
                     m_Res = PSE.Command(0x7DC85F20);

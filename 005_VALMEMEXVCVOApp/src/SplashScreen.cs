@@ -23,7 +23,7 @@ namespace VALMEMEX.VCVOApp
         private void ShowForm()
         {
             _splashInstance = new SplashScreen();
-            SetLanguage(Program.g_oSourceData.LanguageVALMEMEX);
+            _splashInstance.SetLanguage(Program.g_oSourceData.LanguageVALMEMEX);
             // This runs a message loop on this thread and blocks until the splash form closes.
             Application.Run(_splashInstance);
         }
