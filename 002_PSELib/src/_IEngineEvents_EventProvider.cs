@@ -51,6 +51,29 @@ namespace PSELib
 
         public void Dispose()
         {
+            // Handlers still attached are unadvised and the connection point released, as the last
+            // remove does; errors are swallowed, as the other providers' cleanup does.
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (_IEngineEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
+                Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
 

@@ -60,6 +60,18 @@ namespace VCVOApp.Tests
         }
 
         [Fact]
+        public void EngineProvider_Dispose_UnadvisesTheHandlersStillAttached()
+        {
+            var engine = new ConnectionPointContainer(typeof(PSELib._IEngineEvents));
+            var events = ComEvents.Provider<PSELib._IEngineEvents_Event>(engine);
+            events.add_ValueEx((string value, ref int highPart, ref int lowPart) => { });
+            events.add_ValueEx((string value, ref int highPart, ref int lowPart) => { });
+
+            ((IDisposable)events).Dispose();
+            Assert.Equal(0, engine.SinkCount(typeof(PSELib._IEngineEvents)));
+        }
+
+        [Fact]
         public void InterpreterProvider_HandsTheCallBacksResultBack()
         {
             var interpreter = new ConnectionPointContainer(typeof(_IInterpreterEvents));
