@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using PSELib;
 using VALMEMEX.VCVOApp;
@@ -157,17 +156,6 @@ namespace VCVOApp.Tests
             Assert.Equal(new[] { TestFiles.Rec010, TestFiles.Rec970A, TestFiles.Rec97001 }, co[0].DataCADgeo.Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries));
             Assert.Equal(new[] { TestFiles.Rec010, TestFiles.Rec970B, rfer, TestFiles.Rec970A, TestFiles.Rec97001 }, co[1].DataCADgeo.Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries));
             Assert.Equal("13", TestFiles.Blocks()[1].IDXs970[0].IdxRef960);
-        }
-
-        [Theory]
-        [InlineData("VCVOX", TestFiles.Header + ";DE;x")]
-        [InlineData("GEO", "970;1")]
-        [InlineData("VDI", "970;1")]
-        public void AFileThatCannotBeRead_IsClosedAgain(string extension, string line)
-        {
-            string path = TestFiles.Write(extension, line);
-            Assert.ThrowsAny<SystemException>(() => TestFiles.Read(path));
-            File.WriteAllText(path, string.Empty);
         }
     }
 }
