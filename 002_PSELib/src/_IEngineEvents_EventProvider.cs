@@ -17,17 +17,17 @@ namespace PSELib
 
         private void Init()
         {
-            IConnectionPoint obj2 = null;
-            Guid id = new Guid(new byte[] { 0xc1, 0x7a, 100, 220, 0x21, 0x5d, 20, 0x42, 0x84, 0x19, 0xb5, 0x92, 0xa9, 0xf8, 0xe3, 0xf6 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref id, out obj2);
-            this.m_ConnectionPoint = obj2;
+            IConnectionPoint ppCP = null;
+            Guid riid = new Guid(new byte[] { 0xc1, 0x7a, 100, 220, 0x21, 0x5d, 20, 0x42, 0x84, 0x19, 0xb5, 0x92, 0xa9, 0xf8, 0xe3, 0xf6 });
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
         public void add_ValueEx(_IEngineEvents_ValueExEventHandler value)
         {
             _IEngineEvents_SinkHelper helper;
-            int num = 0;
+            int pdwCookie = 0;
             Monitor.Enter(this);
             try
             {
@@ -37,9 +37,9 @@ namespace PSELib
                     this.Init();
                 }
                 helper = new _IEngineEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
+                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
                 // The cookie lets remove Unadvise exactly this sink.
-                helper.m_dwCookie = num;
+                helper.m_dwCookie = pdwCookie;
                 helper.m_ValueExDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }

@@ -26,7 +26,7 @@ namespace MATHLib
                 0x85, 0x24, 0xdb, 0x53, 0xe9, 2, 0x9a, 0x41, 0xad, 0xae, 11, 0x58, 240, 14, 0x2b, 6
              });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint)ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -24,7 +24,7 @@ namespace MATHLib
                 8, 0x1f, 0x98, 0x66, 0x53, 0x76, 1, 0x4e, 0x9f, 0x59, 0xf3, 150, 0x48, 0x35, 130, 0x7d
              });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint)ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -24,7 +24,7 @@ namespace MATHLib
                 0x88, 0x44, 20, 0xed, 0x5b, 220, 0xd5, 0x43, 0x9b, 0x5f, 0x43, 0xcc, 0xb3, 0x4e, 100, 0x2d
              });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint)ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

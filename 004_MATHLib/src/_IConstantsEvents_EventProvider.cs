@@ -26,7 +26,7 @@ namespace MATHLib
                 200, 0x89, 0x84, 0x6c, 2, 0x6f, 0xaf, 0x44, 0xb6, 0x98, 0xf9, 0x53, 0xcc, 0xa8, 0x69, 0xc2
              });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint)ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -26,7 +26,7 @@ namespace MATHLib
                 6, 0x66, 0x87, 0x7f, 0xb6, 0x26, 0x4e, 0x45, 160, 0xbd, 13, 0x80, 20, 0xa2, 0xab, 0x91
              });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint)ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -26,7 +26,7 @@ namespace MATHLib
                 0xf5, 0x29, 0x84, 0x52, 0xf5, 0xa6, 0x1a, 0x4a, 0x88, 0x4a, 0x75, 0x63, 0x12, 0x69, 0x76, 0x90
              });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint)ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -62,7 +62,7 @@ namespace MATHLib
                 0x42, 0xa7, 0xc6, 0xa5, 110, 0x90, 0x36, 0x42, 0xbb, 0x2c, 0x4d, 0x79, 0xca, 0xe1, 0x1a, 0xfb
              });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint)ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

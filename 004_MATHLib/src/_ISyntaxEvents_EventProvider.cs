@@ -26,7 +26,7 @@ namespace MATHLib
                 0x58, 0x13, 0xfe, 0x57, 0x42, 0x20, 0x12, 0x44, 0xab, 0x77, 0x1b, 0xe2, 0xec, 0xf9, 0xc0, 0xcb
              });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint)ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -26,7 +26,7 @@ namespace MATHLib
                 0xce, 0x87, 0x99, 230, 0x80, 0x42, 0x9b, 0x48, 0x90, 0x69, 200, 0xa9, 0x71, 0xf5, 0x5e, 0x8b
              });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint)ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -26,7 +26,7 @@ namespace MATHLib
                 0xe9, 7, 0xcc, 0x6f, 0x90, 0x9c, 0x88, 0x45, 0xa3, 0xd0, 0xc1, 0xca, 0xc5, 0xe7, 0x70, 0xd5
              });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint)ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -26,7 +26,7 @@ namespace MATHLib
                 0x42, 0x16, 0x55, 0x94, 0x2c, 0x5f, 0x58, 0x4d, 130, 0x15, 0x2e, 0xdd, 12, 0, 0xff, 0x15
              });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint)ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -26,7 +26,7 @@ namespace MATHLib
                 0xe7, 0xa5, 15, 0x65, 0xd1, 0xb5, 0xc6, 0x44, 0x8c, 0x54, 0xf5, 0xd7, 0x80, 0xb1, 0x57, 10
              });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint)ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
