@@ -27,7 +27,7 @@ namespace VALMEMEX.VCVOApp
         /// <summary>
         /// Text size
         /// </summary>
-        public float TextSize = (float)0.0;
+        public float TextSize = 0;
         /// <summary>
         /// Text color
         /// </summary>

@@ -225,7 +225,7 @@ namespace VALMEMEX.VCVOApp
             {
                 data = dataSource.DataCADgeo;
                 PSE.Code = data;
-                m_Res = PSE.Command(0x7DC85F21 * (-1));
+                m_Res = PSE.Command(-0x7DC85F21);
                 if (m_bPSEStatus)
                 {
                     dataSource.DataCAD = m_sPSEResult;

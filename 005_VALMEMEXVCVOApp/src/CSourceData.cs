@@ -66,9 +66,7 @@ namespace VALMEMEX.VCVOApp
                         this.fileSource = sFilePath;
                         this.fileType = fileExt;
 
-                        string s = this.fileType;
-
-                        switch (s)
+                        switch (this.fileType)
                         {
                             case "VCVOX":
                                 {
@@ -157,9 +155,7 @@ namespace VALMEMEX.VCVOApp
                                             {
                                                 oCO = this.CO.Last();
 
-                                                fileExt = arRes[0].ToUpper();
-
-                                                switch (fileExt)
+                                                switch (arRes[0].ToUpper())
                                                 {
                                                     case "RWCW":
                                                         oCO.DataCAD = line;

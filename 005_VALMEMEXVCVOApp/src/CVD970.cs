@@ -270,61 +270,61 @@ namespace VALMEMEX.VCVOApp
                 {
                     // Each child is a new instance, so editing a cloned child does not touch the
                     // source list.
-                    CVD97001 item = (CVD97001)o.Clone(); //Új példány
+                    CVD97001 item = o.Clone(); //Új példány
                     toReturn.IDXs970_01.Add(item);
                 }
                 //................................................
                 foreach (var o in this.IDXs970_02) //Lista feltöltése
                 {
-                    CVD97002 item = (CVD97002)o.Clone(); //Új példány
+                    CVD97002 item = o.Clone(); //Új példány
                     toReturn.IDXs970_02.Add(item);
                 }
                 //................................................
                 foreach (var o in this.IDXs970_03) //Lista feltöltése
                 {
-                    CVD97003 item = (CVD97003)o.Clone(); //Új példány
+                    CVD97003 item = o.Clone(); //Új példány
                     toReturn.IDXs970_03.Add(item);
                 }
                 //................................................
                 foreach (var o in this.IDXs970_04) //Lista feltöltése
                 {
-                    CVD97004 item = (CVD97004)o.Clone(); //Új példány
+                    CVD97004 item = o.Clone(); //Új példány
                     toReturn.IDXs970_04.Add(item);
                 }
                 //................................................
                 foreach (var o in this.IDXs970_05) //Lista feltöltése
                 {
-                    CVD97005 item = (CVD97005)o.Clone(); //Új példány
+                    CVD97005 item = o.Clone(); //Új példány
                     toReturn.IDXs970_05.Add(item);
                 }
                 //................................................
                 foreach (var o in this.IDXs970_06) //Lista feltöltése
                 {
-                    CVD97006 item = (CVD97006)o.Clone(); //Új példány
+                    CVD97006 item = o.Clone(); //Új példány
                     toReturn.IDXs970_06.Add(item);
                 }
                 //................................................
                 foreach (var o in this.IDXs970_11) //Lista feltöltése
                 {
-                    CVD97011 item = (CVD97011)o.Clone(); //Új példány
+                    CVD97011 item = o.Clone(); //Új példány
                     toReturn.IDXs970_11.Add(item);
                 }
                 //................................................
                 foreach (var o in this.IDXs970_12) //Lista feltöltése
                 {
-                    CVD97012 item = (CVD97012)o.Clone(); //Új példány
+                    CVD97012 item = o.Clone(); //Új példány
                     toReturn.IDXs970_12.Add(item);
                 }
                 //................................................
                 foreach (var o in this.IDXs970_13) //Lista feltöltése
                 {
-                    CVD97013 item = (CVD97013)o.Clone(); //Új példány
+                    CVD97013 item = o.Clone(); //Új példány
                     toReturn.IDXs970_13.Add(item);
                 }
                 //................................................
                 foreach (var o in this.IDXs970_14) //Lista feltöltése
                 {
-                    CVD97014 item = (CVD97014)o.Clone(); //Új példány
+                    CVD97014 item = o.Clone(); //Új példány
                     toReturn.IDXs970_14.Add(item);
                 }
             }
