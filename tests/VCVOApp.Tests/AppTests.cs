@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using VALMEMEX.VCVOApp;
@@ -53,7 +53,9 @@ namespace VCVOApp.Tests
             {
                 Thread.Sleep(20);
             }
-            Form shown = Application.OpenForms.OfType<SplashScreen>().Single(f => f != splash);
+            // The form its thread shows; under Mono, OpenForms can still list a splash that an
+            // earlier test closed before it was shown.
+            var shown = (Form)typeof(SplashScreen).GetField("_splashInstance", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(splash);
             string text = (string)shown.Invoke(new Func<string>(() => shown.Controls["lblWait"].Text));
 
             splash.CloseSplash();
