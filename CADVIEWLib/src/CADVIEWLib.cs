@@ -33,9 +33,9 @@ namespace CADVIEWLib {
         /// Every sink on the connection point receives every event. The null check makes sinks
         /// created for other events ignore this one.
         /// </summary>
-        public void Select(ref CADVIEWLib.ButtonExt button, ref int x, ref int y) {
+        public void Select(ref CADVIEWLib.ButtonExt button, ref int lScene, ref int lObject) {
             if ((this.m_SelectDelegate != null)) {
-                this.m_SelectDelegate(ref button, ref x, ref y);
+                this.m_SelectDelegate(ref button, ref lScene, ref lObject);
             }
         }
         
@@ -46,8 +46,8 @@ namespace CADVIEWLib {
         }
         
         /// <summary>
-        /// Coordinates here are float, unlike Select, which passes int. The two delegate types are
-        /// not interchangeable.
+        /// Coordinates here are float, unlike the int scene and object numbers of Select. The two
+        /// delegate types are not interchangeable.
         /// </summary>
         public void DblClick(ref CADVIEWLib.ButtonExt button, ref float x, ref float y) {
             if ((this.m_DblClickDelegate != null)) {
@@ -759,7 +759,7 @@ namespace CADVIEWLib {
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.Guid("90AE5B29-F215-41C4-8BF3-56C94FA45A80")]
     [System.Runtime.InteropServices.ComSourceInterfaces("CADVIEWLib._IClippersEvents\0\0")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class ClippersClass : CADVIEWLib.IClippers, CADVIEWLib.Clippers, CADVIEWLib._IClippersEvents_Event, System.Collections.IEnumerable {
         
@@ -768,8 +768,8 @@ namespace CADVIEWLib {
         /// returned IEnumVARIANT as an IEnumerator, so foreach works on the collection.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(-4)))]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(1)))]
+        [System.Runtime.InteropServices.DispIdAttribute(-4)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler))]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
         

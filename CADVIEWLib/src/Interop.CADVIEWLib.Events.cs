@@ -71,7 +71,7 @@ namespace CADVIEWLib {
     /// The dual interfaces behind Scene, Object3D and Clippers, with the members their classes
     /// carry. Their GUIDs are this interop's own.
     /// </summary>
-    [ComImport, Guid("6D2F8C41-0B7E-4A93-A5D6-1E8C7B3F9024"), TypeLibType((short)4160)]
+    [ComImport, Guid("6D2F8C41-0B7E-4A93-A5D6-1E8C7B3F9024"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IScene : System.Collections.IEnumerable {
         [DispId(0)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -91,7 +91,7 @@ namespace CADVIEWLib {
         void Clear();
     }
 
-    [ComImport, Guid("F1A7C9E3-52D8-4B06-9E4F-3A8D6C2B7E15"), TypeLibType((short)4160)]
+    [ComImport, Guid("F1A7C9E3-52D8-4B06-9E4F-3A8D6C2B7E15"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IObject3D {
         [DispId(60)]
         void GetBasisVector(out double pValX0, ref double pValY0, ref double pValZ0, ref double pValX1, ref double pValY1, ref double pValZ1);
@@ -100,9 +100,9 @@ namespace CADVIEWLib {
         ErrorObjectEnum SetBasisVector([In] double newValX0, double newValY0, double newValZ0, double newValX1, double newValY1, double newValZ1);
     }
 
-    [ComImport, Guid("2E9B5D73-C84A-4F1E-B6A0-8D4F2E7C3B56"), TypeLibType((short)4160)]
+    [ComImport, Guid("2E9B5D73-C84A-4F1E-B6A0-8D4F2E7C3B56"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IClippers : System.Collections.IEnumerable {
-        [DispId(-4), TypeLibFunc((short)1)]
+        [DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler))]
         new System.Collections.IEnumerator GetEnumerator();
 
@@ -142,7 +142,7 @@ namespace CADVIEWLib {
     [ComImport, Guid("79142185-EF14-458F-A4BA-0385D963144B"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _IViewerEvents {
         [DispId(1)]
-        void Select(ref ButtonExt button, ref int x, ref int y);
+        void Select(ref ButtonExt button, ref int lScene, ref int lObject);
 
         [DispId(2)]
         void BGChanged(ref int color);
@@ -185,7 +185,7 @@ namespace CADVIEWLib {
     }
 
     [ComVisible(false)]
-    public delegate void _IViewerEvents_SelectEventHandler(ref ButtonExt button, ref int x, ref int y);
+    public delegate void _IViewerEvents_SelectEventHandler(ref ButtonExt button, ref int lScene, ref int lObject);
 
     [ComVisible(false)]
     public delegate void _IViewerEvents_BGChangedEventHandler(ref int color);

@@ -47,15 +47,15 @@ namespace MATHLib
         /// </summary>
         public int m_dwCookie;
 
-        public void CallBack(ref string a, ref int b, ref object c, ref object d)
+        public void CallBack(ref string pFunctionName, ref int pFunctionID, ref object pvArguments, ref object pvResult)
         {
             // With no handler attached the call returns without touching its ref arguments, so the
             // native side keeps the values it passed in.
             if (this.m_CallBackDelegate != null)
             {
-                // The handler takes d by out, so it must assign d; that value is what returns to
-                // the native caller through the ref parameter.
-                this.m_CallBackDelegate(ref a, ref b, ref c, out d);
+                // The handler takes pvResult by out, so it must assign it; that value is what
+                // returns to the native caller through the ref parameter.
+                this.m_CallBackDelegate(ref pFunctionName, ref pFunctionID, ref pvArguments, out pvResult);
             }
         }
 
@@ -66,7 +66,7 @@ namespace MATHLib
             this.m_StepDelegate = null;
         }
 
-        public void Step(ref object a, ref ErrorCodeEnum b, ref int c, ref int d, ref int e)
+        public void Step(ref object pvResult, ref ErrorCodeEnum pStatus, ref int pFunctionIndex, ref int pTokenIndex, ref int pNextTokenIndex)
         {
             // With no handler attached the step notification is ignored and the native side keeps
             // its own values.
@@ -74,7 +74,7 @@ namespace MATHLib
             {
                 // All five arguments are passed as out, so whatever the interpreter supplied is
                 // not seen by the handler and is replaced by the handler's assignments.
-                this.m_StepDelegate(out a, out b, out c, out d, out e);
+                this.m_StepDelegate(out pvResult, out pStatus, out pFunctionIndex, out pTokenIndex, out pNextTokenIndex);
             }
         }
     }
@@ -191,7 +191,7 @@ namespace MATHLib
     /// Runtime-callable wrapper for the native argument collection; every member is implemented by
     /// the native object, not in managed code.
     /// </summary>
-    [Guid("D7850231-06F0-4287-BAA3-BF13FDAA7260"), ComSourceInterfaces("MATHLib._IArgumentsEvents\0\0"), TypeLibType((short) 2), ClassInterface(ClassInterfaceType.None), ComImport]
+    [Guid("D7850231-06F0-4287-BAA3-BF13FDAA7260"), ComSourceInterfaces("MATHLib._IArgumentsEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComImport]
     public class ArgumentsClass : IArguments, Arguments, _IArgumentsEvents_Event, IEnumerable
     {
         /// <summary>
@@ -199,7 +199,7 @@ namespace MATHLib
         /// native variant enumerator through the custom marshaler.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(-4), TypeLibFunc((short) 1)]
+        [DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         public virtual extern IEnumerator GetEnumerator();
         [MethodImpl(MethodImplOptions.InternalCall)]

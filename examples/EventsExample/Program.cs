@@ -14,10 +14,10 @@ internal static class Program
         // The viewer's events through CADVIEWLib's provider and sink helper.
         var viewer = new ConnectionPointContainer(typeof(_IViewerEvents));
         var viewerEvents = ComEvents.Provider<_IViewerEvents_Event>(viewer);
-        viewerEvents.add_Select((ref ButtonExt button, ref int x, ref int y) =>
+        viewerEvents.add_Select((ref ButtonExt button, ref int lScene, ref int lObject) =>
         {
-            Console.WriteLine("Select received: {0}, {1}, {2}", button, x, y);
-            y = 0;
+            Console.WriteLine("Select received: {0}, {1}, {2}", button, lScene, lObject);
+            lObject = 0;
         });
         viewerEvents.add_BGChanged((ref int color) =>
         {
